@@ -411,7 +411,7 @@ namespace AccRecM
             else
             {
 
-                MessageBox.Show("作废失败!原因:" + ClsPub.sExeReturnInfo, "提示");
+                MessageBox.Show("撤销作废失败!原因:" + ClsPub.sExeReturnInfo, "提示");
             }
         }
         private void xz_Click(object sender, EventArgs e)
@@ -627,7 +627,7 @@ namespace AccRecM
             txtHMaker.Text = Pub_Class.ClsPub.CurUserName;
             txtHMakeDate.Text = "";
             txtHChecker.Text = "";
-            txtHCloseDate.Text = "";
+            txtHCheckDate.Text = "";
             txtHCloseMan.Text = "";
             txtHCloseDate.Text = "";
             txtHDeleteMan.Text = "";
@@ -678,6 +678,102 @@ namespace AccRecM
             txtHBillNo.Text = Pub_Class.ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, true);
             txtHBillNo.Enabled = true;
             this.txtHBillNo.Focus();
+        }
+        /// <summary>
+        /// Reloads BillOld by its HInterID and shows it: header, audit labels and rows.
+        /// </summary>
+        private void Sub_ShowBill()
+        {
+            if (BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo) == false)
+            {
+                MessageBox.Show("单据读取失败!原因:" + ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            Model.ClsYS_ReceiveShouldBillMain oMain = BillOld.omodel;
+            txtHBillNo.Text = oMain.HBillNo;
+            dtpHDate.Value = oMain.HDate;
+            txtHRemark.Text = oMain.HRemark;
+            cmbHBillStyle.Text = oMain.HBillStyle;
+            dtpHSignDate.Value = oMain.HSignDate;
+            dtpHAccDate.Value = oMain.HAccDate;
+            dtpHMatureDate.Value = oMain.HMatureDate;
+            ClsGy_Currency_View oCurrency = new ClsGy_Currency_View();
+            Sub_ShowLookup(txtHCurID, oMain.HCurID, oCurrency.GetInfoByID(oMain.HCurID) ? oCurrency.omodel.HName : "");
+            txtHExRate.Text = oMain.HExRate.ToString();
+            txtHExType.Text = oMain.HExType.ToString();
+            txtHPayDays.Text = oMain.HPayDays.ToString();
+            txtHBillMoney.Text = oMain.HBillMoney.ToString();
+            txtHBillMoneyStd.Text = oMain.HBillMoneyStd.ToString();
+            txtHBillRate.Text = oMain.HBillRate.ToString();
+            txtHFinishMoney.Text = oMain.HFinishMoney.ToString();
+            txtHFinishMoneyStd.Text = oMain.HFinishMoneyStd.ToString();
+            txtHFinishRate.Text = oMain.HFinishRate.ToString();
+            txtHAcceptor.Text = oMain.HAcceptor;
+            ClsGy_Customer_View oCustomer = new ClsGy_Customer_View();
+            Sub_ShowLookup(txtHCusID, oMain.HCusID, oCustomer.GetInfoByID(oMain.HCusID) ? oCustomer.omodel.HName : "");
+            txtHPayer.Text = oMain.HPayer;
+            txtHPayAddr.Text = oMain.HPayAddr;
+            txtHContractNo.Text = oMain.HContractNo;
+            ClsGy_Department_View oDept = new ClsGy_Department_View();
+            Sub_ShowLookup(txtHDeptID, oMain.HDeptID, oDept.GetInfoByID(oMain.HDeptID) ? oDept.omodel.HName : "");
+            ClsGy_Employee_View oEmp = new ClsGy_Employee_View();
+            Sub_ShowLookup(txtHEmpID, oMain.HEmpID, oEmp.GetInfoByID(oMain.HEmpID) ? oEmp.omodel.HName : "");
+            ClsGy_Bank_View oBank = new ClsGy_Bank_View();
+            Sub_ShowLookup(txtHBankID, oMain.HBankID, oBank.GetInfoByID(oMain.HBankID) ? oBank.omodel.HName : "");
+            txtHBankNo.Text = oMain.HBankNo;
+            chkHQuashFlag.Checked = oMain.HQuashFlag;
+            chkHRecourseFlag.Checked = oMain.HRecourseFlag;
+            txtHExplanation.Text = oMain.HExplanation;
+            txtHMadeBillAddr.Text = oMain.HMadeBillAddr;
+            txtHMadeBillMan.Text = oMain.HMadeBillMan;
+            txtHInnerBillNo.Text = oMain.HInnerBillNo;
+            txtHMaker.Text = oMain.HMaker;
+            txtHMakeDate.Text = oMain.HMakeDate;
+            txtHChecker.Text = oMain.HChecker;
+            txtHCheckDate.Text = oMain.HCheckDate;
+            txtHCloseMan.Text = oMain.HCloseMan;
+            txtHCloseDate.Text = oMain.HCloseDate;
+            txtHDeleteMan.Text = oMain.HDeleteMan;
+            txtHDeleteDate.Text = oMain.HDeleteDate;
+            txtHUpDater.Text = oMain.HUpDater;
+            txtHUpDateDate.Text = oMain.HUpDateDate;
+            oSumGrid.Changelock = true;
+            initGrid();
+            foreach (ClsYS_ReceiveShouldBillSub oDetail in BillOld.DetailColl)
+            {
+                int i = grdMain.Rows.Add();
+                grdMain.Rows[i].Cells[HEndorserCol].Value = oDetail.HEndorser;
+                grdMain.Rows[i].Cells[HEndorseDateCol].Value = oDetail.HEndorseDate;
+                grdMain.Rows[i].Cells[HRemarkCol].Value = oDetail.HRemark;
+                grdMain.Rows[i].Cells[HSourceInterIDCol].Value = oDetail.HSourceInterID;
+                grdMain.Rows[i].Cells[HSourceEntryIDCol].Value = oDetail.HSourceEntryID;
+                grdMain.Rows[i].Cells[HSourceBillNoCol].Value = oDetail.HSourceBillNo;
+                grdMain.Rows[i].Cells[HSourceBillTypeCol].Value = oDetail.HSourceBillType;
+                grdMain.Rows[i].Cells[HRelationQtyCol].Value = oDetail.HRelationQty;
+                grdMain.Rows[i].Cells[HRelationMoneyCol].Value = oDetail.HRelationMoney;
+                grdMain.Rows[i].Cells[HCloseManCol].Value = oDetail.HCloseMan;
+                grdMain.Rows[i].Cells[HEntryCloseDateCol].Value = oDetail.HEntryCloseDate;
+                grdMain.Rows[i].Cells[HCloseTypeCol].Value = oDetail.HCloseType;
+                grdMain.Rows[i].Cells[HEntryIDCol].Value = oDetail.HEntryID;
+            }
+            oSumGrid.Changelock = false;
+            Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            this.Sub_OperStatus();
+        }
+        /// <summary>
+        /// A lookup box shows the name, and keeps the id in Tag.
+        /// </summary>
+        private void Sub_ShowLookup(TextBox oBox, long id, string name)
+        {
+            oBox.Text = name;
+            oBox.Tag = id.ToString();
+        }
+        private void Sub_SetReport(string sTemplate)
+        {
+            Report = new grproLib.GridppReport();
+            Report.LoadFromFile(sTemplate);
+            Report.BeforePostRecord += ReportBeforePostRecord;
+            Report.FetchRecord += ReportFetchRecordByDataTable;
         }
         private bool Sub_AllowSave()
         {
