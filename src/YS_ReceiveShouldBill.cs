@@ -954,6 +954,7 @@ namespace AccRecM
                 else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.bsEdit)
                 {
                     BillStatus = Pub_Class.ClsPub.Enum_BillStatus.bsBrowser;
+                    this.Sub_ShowBill();
                 }
                 this.Sub_OperStatus();
                 return true;
