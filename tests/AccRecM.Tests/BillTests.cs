@@ -18,7 +18,7 @@ namespace AccRecM.Tests
         }
 
         /// <summary>Answers each picker with the row named for its caption (none: cancel).</summary>
-        public static void Pickers(Ui ui, Dictionary<string, string> choices)
+        internal static void Pickers(Ui ui, Dictionary<string, string> choices)
         {
             ui.OnDialog = f =>
             {
@@ -27,13 +27,13 @@ namespace AccRecM.Tests
             };
         }
 
-        public static void Click(Form f, string button)
+        internal static void Click(Form f, string button)
         {
             C<ToolStripButton>(f, button).PerformClick();
         }
 
         /// <summary>Types into a row-grid cell as a user would; false when the grid refuses the edit.</summary>
-        public static bool Type(DataGridView grid, int row, int col, string text)
+        internal static bool Type(DataGridView grid, int row, int col, string text)
         {
             grid.CurrentCell = grid.Rows[row].Cells[col];
             if (!grid.BeginEdit(true) || grid.EditingControl == null)
@@ -45,7 +45,7 @@ namespace AccRecM.Tests
         }
 
         /// <summary>Fills a valid header through the pickers and boxes, and rows with the endorsers given.</summary>
-        public static void Fill(Ui ui, YS_ReceiveShouldBill f, params string[] endorsers)
+        internal static void Fill(Ui ui, YS_ReceiveShouldBill f, params string[] endorsers)
         {
             Pickers(ui, new Dictionary<string, string> { { "选择客户", "甲公司" }, { "选择币别", "美元" }, { "选择部门", "销售部" }, { "选择业务员", "张三" }, { "选择银行", "工商银行" } });
             foreach (string b in new[] { "cmdHCusID", "cmdHCurID", "cmdHDeptID", "cmdHEmpID", "cmdHBankID" })
@@ -67,7 +67,7 @@ namespace AccRecM.Tests
             }
         }
 
-        public static YS_ReceiveShouldBill SavedBill(Ui ui, params string[] endorsers)
+        internal static YS_ReceiveShouldBill SavedBill(Ui ui, params string[] endorsers)
         {
             YS_ReceiveShouldBill f = ui.Open<YS_ReceiveShouldBill>();
             Fill(ui, f, endorsers);
@@ -76,7 +76,7 @@ namespace AccRecM.Tests
         }
 
         /// <summary>A stored bill, written straight to the database.</summary>
-        public static long Bill(string billNo, string checker = "", int status = 1, string closeMan = "", string deleteMan = "")
+        internal static long Bill(string billNo, string checker = "", int status = 1, string closeMan = "", string deleteMan = "")
         {
             Db.Exec("INSERT INTO YS_ReceiveShouldBillMain (HBillNo, HDate, HYear, HPeriod, HSignDate, HAccDate, HMatureDate, HCusID, HBillMoney, "
                 + "HMaker, HChecker, HCheckDate, HBillStatus, HCloseMan, HDeleteMan) SELECT @p0, NOW(), 2026, 1, NOW(), NOW(), NOW(), MIN(HItemID), 100, "
@@ -288,7 +288,7 @@ namespace AccRecM.Tests
                 Assert.Equal("B-2", no.Text);
                 Click(f, "sz");
                 Assert.Equal("B-1", no.Text);
-                Assert.Empty(ui.Messages.Where(m => m != "单据尚未保存,是否放弃？"));
+                Assert.All(ui.Messages, m => Assert.Equal("单据尚未保存,是否放弃？", m));
             });
         }
 
