@@ -19,7 +19,7 @@ namespace AccRecM
         private void cmdCancel_Click(object sender, EventArgs e)
         {
             IsOk = 2;
-            this.Visible = false;
+            this.DialogResult = DialogResult.Cancel;
         }
 
         private void cmdOK_Click(object sender, EventArgs e)
@@ -29,7 +29,7 @@ namespace AccRecM
             Gy_BaseFun.SaveControlInfo(groupBox2, this.Name);
 
             IsOk = 1;
-            this.Visible = false;
+            this.DialogResult = DialogResult.OK;
         }
 
         private void Xs_SellOutDayReportDlg_Activated(object sender, EventArgs e)
@@ -75,6 +75,8 @@ namespace AccRecM
             // Month text has no leading zero, so it matches the "1".."12" items.
             cmbPeriod.Text = DateTime.Today.Month.ToString();
             cmbHOver.SelectedIndex = 0;
+            // The restoring tick is (re)started here, so it comes after these defaults.
+            timer1.Enabled = true;
 
         }
     }

@@ -71,7 +71,9 @@ namespace AccRecM.Tests
                 }
                 else if (OnDialog != null)
                 {
-                    OnDialog(f);
+                    // Posted, so that this tick ends and the timer can answer a dialog that this one opens.
+                    Action<Form> answer = OnDialog;
+                    f.BeginInvoke((Action)(() => answer(f)));
                 }
                 else
                 {
