@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -11,30 +10,16 @@ namespace BLL
     /// The hidden-column setting: the grid's columns (by caption) with a tick each; OK saves the ticked
     /// ones as hidden for KeyItem (ClsPub.HideGridView applies them) and shows the unticked ones again.
     /// </summary>
-    public class Gy_GridView_Hide : Form
+    public class Gy_GridView_Hide : ClsListDialog
     {
         public string KeyItem = "";
         public DataGridView oGrd;
-        public CheckedListBox lstCols = new CheckedListBox();
+        public CheckedListBox lstCols;
         private List<DataGridViewColumn> Cols = new List<DataGridViewColumn>();
 
-        public Gy_GridView_Hide()
+        public Gy_GridView_Hide() : base("Gy_GridView_Hide", "隐藏列设置", new CheckedListBox { CheckOnClick = true })
         {
-            Name = "Gy_GridView_Hide";
-            Text = "隐藏列设置";
-            StartPosition = FormStartPosition.CenterScreen;
-            ClientSize = new Size(300, 360);
-            lstCols.Dock = DockStyle.Fill;
-            lstCols.CheckOnClick = true;
-            FlowLayoutPanel oButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 32, FlowDirection = FlowDirection.RightToLeft };
-            Button cmdCancel = new Button { Text = "取 消", Name = "cmdCancel" };
-            Button cmdOK = new Button { Text = "确 定", Name = "cmdOK" };
-            cmdCancel.Click += (s, e) => Close();
-            cmdOK.Click += (s, e) => cmdOK_Click();
-            oButtons.Controls.Add(cmdCancel);
-            oButtons.Controls.Add(cmdOK);
-            Controls.Add(lstCols);
-            Controls.Add(oButtons);
+            lstCols = (CheckedListBox)Controls[0];
             Load += (s, e) => Gy_GridView_Hide_Load();
         }
 
@@ -60,7 +45,7 @@ namespace BLL
             }
         }
 
-        private void cmdOK_Click()
+        protected override void OnOK()
         {
             Directory.CreateDirectory(Path.GetDirectoryName(HideFile));
             File.WriteAllLines(HideFile, lstCols.CheckedIndices.Cast<int>().Select(i => Cols[i].Index.ToString()));

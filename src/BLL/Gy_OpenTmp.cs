@@ -1,4 +1,3 @@
-using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Pub_Class;
@@ -9,30 +8,18 @@ namespace BLL
     /// The print-template chooser: lists the templates shipped in Report/{sBillName} under ClsPub.AppPath.
     /// OK sets OKTag to ok and sOpenTmp to the chosen template's file.
     /// </summary>
-    public class Gy_OpenTmp : Form
+    public class Gy_OpenTmp : ClsListDialog
     {
         public string sBillName = "";
         public string sBillModel = "";
         public string sOpenTmp = "";
         public ClsPub.Enum_OKTag OKTag = ClsPub.Enum_OKTag.cancel;
-        public ListBox lstTmp = new ListBox();
+        public ListBox lstTmp;
 
-        public Gy_OpenTmp()
+        public Gy_OpenTmp() : base("Gy_OpenTmp", "打印模板", new ListBox())
         {
-            Name = "Gy_OpenTmp";
-            StartPosition = FormStartPosition.CenterScreen;
-            ClientSize = new Size(360, 260);
-            lstTmp.Dock = DockStyle.Fill;
-            lstTmp.DoubleClick += (s, e) => cmdOK_Click();
-            FlowLayoutPanel oButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 32, FlowDirection = FlowDirection.RightToLeft };
-            Button cmdCancel = new Button { Text = "取 消", Name = "cmdCancel" };
-            Button cmdOK = new Button { Text = "确 定", Name = "cmdOK" };
-            cmdCancel.Click += (s, e) => Close();
-            cmdOK.Click += (s, e) => cmdOK_Click();
-            oButtons.Controls.Add(cmdCancel);
-            oButtons.Controls.Add(cmdOK);
-            Controls.Add(lstTmp);
-            Controls.Add(oButtons);
+            lstTmp = (ListBox)Controls[0];
+            lstTmp.DoubleClick += (s, e) => OnOK();
             Load += (s, e) => Gy_OpenTmp_Load();
         }
 
@@ -57,7 +44,7 @@ namespace BLL
             }
         }
 
-        private void cmdOK_Click()
+        protected override void OnOK()
         {
             if (lstTmp.SelectedItem == null)
             {

@@ -1,5 +1,4 @@
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 using Model;
 using Pub_Class;
@@ -68,35 +67,20 @@ namespace DAL
     /// <summary>
     /// The picker window: the table's rows; OK, Enter or a double click chooses the current one.
     /// </summary>
-    public class ClsGy_Picker : Form
+    public class ClsGy_Picker : ClsListDialog
     {
-        public DataGridView grdList = new DataGridView();
-        public Button cmdOK = new Button();
+        public DataGridView grdList;
 
-        public ClsGy_Picker(string caption, DataTable oTable)
+        public ClsGy_Picker(string caption, DataTable oTable) : base("ClsGy_Picker", "选择" + caption, new DataGridView())
         {
-            Text = "选择" + caption;
-            Name = "ClsGy_Picker";
-            StartPosition = FormStartPosition.CenterScreen;
-            ClientSize = new Size(420, 320);
-            grdList.Dock = DockStyle.Fill;
+            grdList = (DataGridView)Controls[0];
             grdList.ReadOnly = true;
             grdList.AllowUserToAddRows = false;
             grdList.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             grdList.MultiSelect = false;
             grdList.DataSource = oTable;
             grdList.DataBindingComplete += (s, e) => grdList.Columns["HItemID"].Visible = false;
-            grdList.CellDoubleClick += (s, e) => { DialogResult = DialogResult.OK; };
-            FlowLayoutPanel oButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 32, FlowDirection = FlowDirection.RightToLeft };
-            Button cmdCancel = new Button { Text = "取 消", DialogResult = DialogResult.Cancel };
-            cmdOK.Text = "确 定";
-            cmdOK.DialogResult = DialogResult.OK;
-            oButtons.Controls.Add(cmdCancel);
-            oButtons.Controls.Add(cmdOK);
-            Controls.Add(grdList);
-            Controls.Add(oButtons);
-            AcceptButton = cmdOK;
-            CancelButton = cmdCancel;
+            grdList.CellDoubleClick += (s, e) => OnOK();
         }
     }
 

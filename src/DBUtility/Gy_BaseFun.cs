@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using NPOI.XSSF.UserModel;
 using Pub_Class;
 
 namespace DBUtility
@@ -91,8 +90,7 @@ namespace DBUtility
         }
 
         /// <summary>
-        /// Asks for a file and writes the grid's visible columns and rows to it as an Excel workbook
-        /// (.xls, or .xlsx by the file's ending).
+        /// Asks for a file and writes the grid's visible columns and rows to it as an Excel workbook (.xls).
         /// </summary>
         public static void DataToExcel(string title, DataGridView grid)
         {
@@ -100,7 +98,7 @@ namespace DBUtility
             using (SaveFileDialog oDlg = new SaveFileDialog())
             {
                 oDlg.Title = title;
-                oDlg.Filter = "Excel (*.xls)|*.xls|Excel 2007 (*.xlsx)|*.xlsx";
+                oDlg.Filter = "Excel (*.xls)|*.xls";
                 oDlg.FileName = title + ".xls";
                 if (oDlg.ShowDialog() != DialogResult.OK)
                 {
@@ -108,7 +106,7 @@ namespace DBUtility
                 }
                 sFile = oDlg.FileName;
             }
-            IWorkbook oBook = sFile.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? (IWorkbook)new XSSFWorkbook() : new HSSFWorkbook();
+            IWorkbook oBook = new HSSFWorkbook();
             ISheet oSheet = oBook.CreateSheet(title);
             List<DataGridViewColumn> oCols = grid.Columns.Cast<DataGridViewColumn>()
                 .Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
