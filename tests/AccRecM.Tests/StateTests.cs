@@ -152,6 +152,8 @@ namespace AccRecM.Tests
                 refused("审核", "此单据已经作废，不允许审核");
                 refused("作废", "此单据已经作废，不允许作废");
                 Assert.Equal("1,2,3,4", Db.Scalar("SELECT GROUP_CONCAT(HBillStatus ORDER BY HBillNo) FROM YS_ReceiveShouldBillMain"));
+                Db.Exec("DELETE FROM YS_ReceiveShouldBillMain WHERE HBillNo = 'D-voided'");
+                refused("撤销作废", "撤销作废失败!原因:单据不存在");
             });
         }
 
