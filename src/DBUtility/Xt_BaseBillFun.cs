@@ -166,17 +166,17 @@ namespace DBUtility
 
         public static bool Fun_AllowEditBill(ClsYS_ReceiveShouldBill oBill, ref string ls)
         {
-            return NotVoided(oBill, ref ls) && NotClosed(oBill, ref ls) && NotChecked(oBill, ref ls);
+            return Unchecked(oBill, ref ls);
         }
 
         public static bool Fun_AllowDeleteBill(ClsYS_ReceiveShouldBill oBill, ref string ls)
         {
-            return NotVoided(oBill, ref ls) && NotClosed(oBill, ref ls) && NotChecked(oBill, ref ls);
+            return Unchecked(oBill, ref ls);
         }
 
         public static bool Fun_AllowCheckBill(ClsYS_ReceiveShouldBill oBill, ref string ls)
         {
-            return NotVoided(oBill, ref ls) && NotClosed(oBill, ref ls) && NotChecked(oBill, ref ls);
+            return Unchecked(oBill, ref ls);
         }
 
         public static bool Fun_AllowAbandonCheckBill(ClsYS_ReceiveShouldBill oBill, ref string ls)
@@ -205,6 +205,12 @@ namespace DBUtility
         public static bool Fun_AllowAbandonCancelltionBill(ClsYS_ReceiveShouldBill oBill, ref string ls)
         {
             return Fails(oBill.omodel.HDeleteMan == "", "此单据没有作废", ref ls);
+        }
+
+        /// <summary>Not voided, not closed, not checked.</summary>
+        private static bool Unchecked(ClsYS_ReceiveShouldBill oBill, ref string ls)
+        {
+            return NotVoided(oBill, ref ls) && NotClosed(oBill, ref ls) && NotChecked(oBill, ref ls);
         }
 
         private static bool NotVoided(ClsYS_ReceiveShouldBill oBill, ref string ls)
