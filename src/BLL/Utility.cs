@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Pub_Class;
 
@@ -29,11 +30,7 @@ namespace BLL
                     }
                 }
                 report.DetailGrid.Recordset.Post();
-                grdPrint.Rows.Add(new object[grdMain.ColumnCount]);
-                for (int j = 0; j < grdMain.ColumnCount; j++)
-                {
-                    grdPrint.Rows[grdPrint.RowCount - 1].Cells[j].Value = oRow.Cells[j].Value;
-                }
+                grdPrint.Rows.Add(oRow.Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray());
             }
         }
     }

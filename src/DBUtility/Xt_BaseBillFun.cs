@@ -76,17 +76,9 @@ namespace DBUtility
                     grid.Rows[i].Cells[oSumGrid.NoCol].Value = i + 1;
                 }
             }
-            oSum.ColumnCount = grid.ColumnCount;
-            oSum.RowHeadersWidth = grid.RowHeadersWidth;
-            if (oSum.RowCount == 0)
-            {
-                oSum.Rows.Add();
-            }
+            ClsGridListSum.LineUp(oSum, grid);
             for (int j = 0; j < grid.ColumnCount; j++)
             {
-                oSum.Columns[j].Width = grid.Columns[j].Width;
-                oSum.Columns[j].Visible = grid.Columns[j].Visible;
-                oSum.Columns[j].DisplayIndex = grid.Columns[j].DisplayIndex;
                 object total = null;
                 if (oSumGrid.SumCols.Contains(j))
                 {
@@ -94,7 +86,6 @@ namespace DBUtility
                 }
                 oSum.Rows[0].Cells[j].Value = j == oSumGrid.NoCol ? "合计" : total;
             }
-            oSumGrid.DisplayCurRow();
         }
 
         public static void AddRow(ClsGridViewSum oSumGrid)

@@ -46,23 +46,31 @@ namespace Pub_Class
                 oGridsum.SendToBack();
                 ogrdMain.BringToFront();
             }
-            oGridsum.ColumnCount = ogrdMain.ColumnCount;
-            oGridsum.RowHeadersWidth = ogrdMain.RowHeadersWidth;
-            oGridsum.RowHeadersVisible = ogrdMain.RowHeadersVisible;
-            for (int j = 0; j < ogrdMain.ColumnCount; j++)
+            LineUp(oGridsum, ogrdMain);
+        }
+
+        /// <summary>
+        /// Gives a one-row sum grid the grid's columns (widths, order, visibility, format) and scroll offset.
+        /// </summary>
+        public static void LineUp(DataGridView oSum, DataGridView grid)
+        {
+            oSum.ColumnCount = grid.ColumnCount;
+            oSum.RowHeadersWidth = grid.RowHeadersWidth;
+            oSum.RowHeadersVisible = grid.RowHeadersVisible;
+            for (int j = 0; j < grid.ColumnCount; j++)
             {
-                DataGridViewColumn oCol = ogrdMain.Columns[j];
-                oGridsum.Columns[j].Name = oCol.Name;
-                oGridsum.Columns[j].Width = oCol.Width;
-                oGridsum.Columns[j].Visible = oCol.Visible;
-                oGridsum.Columns[j].DisplayIndex = oCol.DisplayIndex;
-                oGridsum.Columns[j].DefaultCellStyle = oCol.DefaultCellStyle;
+                DataGridViewColumn oCol = grid.Columns[j];
+                oSum.Columns[j].Name = oCol.Name;
+                oSum.Columns[j].Width = oCol.Width;
+                oSum.Columns[j].Visible = oCol.Visible;
+                oSum.Columns[j].DisplayIndex = oCol.DisplayIndex;
+                oSum.Columns[j].DefaultCellStyle = oCol.DefaultCellStyle;
             }
-            if (oGridsum.RowCount == 0)
+            if (oSum.RowCount == 0)
             {
-                oGridsum.Rows.Add();
+                oSum.Rows.Add();
             }
-            oGridsum.HorizontalScrollingOffset = ogrdMain.HorizontalScrollingOffset;
+            oSum.HorizontalScrollingOffset = grid.HorizontalScrollingOffset;
         }
 
         /// <summary>
