@@ -78,6 +78,10 @@ namespace AccRecM
         }
         private void Sub_EditBill()
         {
+            if (ClsPub.Security_Log(ModRightNameEdit, 1, true, ClsPub.CurUserName) == false)
+            {
+                return;
+            }
             string ls = "";
             // The bill is reloaded from the database before the checks, so a check, close or void
             // done elsewhere since it was shown is seen here.
@@ -109,7 +113,10 @@ namespace AccRecM
         }
         private void Sub_DeleteBill()
         {
-
+            if (ClsPub.Security_Log(ModRightNameDelete, 1, true, ClsPub.CurUserName) == false)
+            {
+                return;
+            }
             string ls = "";
             if (BillOld.ShowBill(BillOld.omodel.HInterID, ref ls) == false)
             {
@@ -136,11 +143,10 @@ namespace AccRecM
             {
                 if (BillOld.DeleteBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo) == false)
                 {
-                    BillChange = true;
-
                     MessageBox.Show("删除失败,原因:" + ClsPub.sExeReturnInfo, "提示");
                     return;
                 }
+                BillChange = true;
                 MessageBox.Show("删除成功", "提示");
                 // BillOld is reset so HInterID is 0. The checks below treat an HInterID still at 0
                 // as "no neighbour was loaded".
@@ -211,6 +217,8 @@ namespace AccRecM
 
             g.DrawLine(pen, new Point(this.txtHUpDater.Left, this.txtHUpDater.Top + this.txtHUpDater.Height), new Point(this.txtHUpDater.Left + this.txtHUpDater.Width, this.txtHUpDater.Top + this.txtHUpDater.Height));
             g.DrawLine(pen, new Point(this.txtHUpDateDate.Left, this.txtHUpDateDate.Top + this.txtHUpDateDate.Height), new Point(this.txtHUpDateDate.Left + this.txtHUpDateDate.Width, this.txtHUpDateDate.Top + this.txtHUpDateDate.Height));
+            pen.Dispose();
+            g.Dispose();
         }
 
         private void Sub_ControlLocation()
@@ -480,6 +488,9 @@ namespace AccRecM
         }
         public void Sub_OperStatus()
         {
+            // The status picture is loaded again on each refresh; the one shown before is released
+            // at the end.
+            Image oldPic = pic1.Image;
             switch (BillStatus)
             {
                 case Pub_Class.ClsPub.Enum_BillStatus.bsBrowser:
@@ -536,7 +547,12 @@ namespace AccRecM
                         sh.Enabled = false;
                         qsh.Enabled = false;
                         pic1.Visible = true;
+                        Image statusPic = pic1.Image;
                         pic1.Image = Image.FromFile(Pub_Class.ClsPub.AppPath + "/Pic/Deleted.jpg");
+                        if (statusPic != null)
+                        {
+                            statusPic.Dispose();
+                        }
                     }
                     sz.Enabled = true;
                     syz.Enabled = true;
@@ -593,6 +609,10 @@ namespace AccRecM
                     break;
                 default:
                     break;
+            }
+            if (oldPic != null && oldPic != pic1.Image)
+            {
+                oldPic.Dispose();
             }
         }
         /// <summary>
@@ -1173,11 +1193,11 @@ namespace AccRecM
             int j = -1;
             foreach (BillSelect item in oList)
             {
-                j = j + 1;
                 // Only items of type "3708" add a grid row; the other items in the list are passed
                 // over.
                 if (item.BillType == "3708")
                 {
+                    j = j + 1;
                     grdMain.Rows.Add();
                     // DoEvents lets the UI repaint between per-item database queries.
                     Application.DoEvents();

@@ -245,6 +245,7 @@ namespace AccRecM.Tests
         {
             Run(ui =>
             {
+                Db.Grant("YS_ReceiveShouldBill_Edit");
                 YS_ReceiveShouldBill f = SavedBill(ui, "甲");
                 Click(f, "xg");
                 Assert.True(C<ToolStripButton>(f, "bc").Enabled);
@@ -351,6 +352,7 @@ namespace AccRecM.Tests
                 Bill("B-1");
                 Bill("B-2");
                 Bill("B-3");
+                Db.Grant("YS_ReceiveShouldBill_Delete");
                 YS_ReceiveShouldBill f = ui.Open<YS_ReceiveShouldBill>();
                 TextBox no = C<TextBox>(f, "txtHBillNo");
                 Click(f, "fq");

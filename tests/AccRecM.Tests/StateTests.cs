@@ -111,12 +111,18 @@ namespace AccRecM.Tests
                     Menu(f, step[0]);
                     Assert.Equal("您没有[YS_ReceiveShouldBill_" + step[1] + "]的权限！", ui.Messages.Last());
                 }
+                Click(f, "xg");
+                Assert.Equal("您没有[YS_ReceiveShouldBill_Edit]的权限！", ui.Messages.Last());
+                Assert.False(C<ToolStripButton>(f, "bc").Enabled);
+                Click(f, "sc");
+                Assert.Equal("您没有[YS_ReceiveShouldBill_Delete]的权限！", ui.Messages.Last());
                 DataRow bill = Stored();
                 Assert.Equal("", bill["HCloseMan"]);
                 Assert.Equal("", bill["HDeleteMan"]);
                 Assert.Equal(1, bill["HBillStatus"]);
                 DataTable log = Db.Query("SELECT HUserName, HRightName, HAllowed FROM Gy_SecurityLog ORDER BY HID");
-                Assert.Equal(new[] { "admin YS_ReceiveShouldBill_Close False", "admin YS_ReceiveShouldBill_Delete False" },
+                Assert.Equal(new[] { "admin YS_ReceiveShouldBill_Close False", "admin YS_ReceiveShouldBill_Delete False",
+                    "admin YS_ReceiveShouldBill_Edit False", "admin YS_ReceiveShouldBill_Delete False" },
                     log.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]).ToArray());
             });
         }
@@ -163,6 +169,7 @@ namespace AccRecM.Tests
             Run(ui =>
             {
                 Bill("B-1");
+                Db.Grant("YS_ReceiveShouldBill_Edit", "YS_ReceiveShouldBill_Delete");
                 YS_ReceiveShouldBill f = Shown(ui);
                 Db.Exec("UPDATE YS_ReceiveShouldBillMain SET HChecker = 'other'");
                 Click(f, "xg");
