@@ -24,7 +24,6 @@ namespace DAL
                     t == typeof(string) ? (v is DateTime ? ((DateTime)v).ToString("yyyy-MM-dd HH:mm:ss") : ClsPub.isStrNull(v)) :
                     t == typeof(long) ? ClsPub.isLong(v) :
                     t == typeof(int) ? (int)ClsPub.isLong(v) :
-                    t == typeof(float) ? ClsPub.isSingle(v) :
                     t == typeof(double) ? ClsPub.isDoule(v) :
                     t == typeof(bool) ? ClsPub.isBool(v) :
                     (object)ClsPub.isDate(v));

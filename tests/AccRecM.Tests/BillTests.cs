@@ -52,7 +52,7 @@ namespace AccRecM.Tests
             {
                 C<Button>(f, b).PerformClick();
             }
-            C<TextBox>(f, "txtHBillMoney").Text = "1000.5";
+            C<TextBox>(f, "txtHBillMoney").Text = "1234567.89";
             C<TextBox>(f, "txtHPayDays").Text = "90";
             C<TextBox>(f, "txtHContractNo").Text = "HT-01";
             C<TextBox>(f, "txtHRemark").Text = "头备注";
@@ -185,7 +185,7 @@ namespace AccRecM.Tests
                 Assert.Equal("单据存盘完毕!单据号:YSPJ000001", ui.Messages.Last());
                 System.Data.DataRow main = Db.Query("SELECT * FROM YS_ReceiveShouldBillMain").Rows[0];
                 Assert.Equal("YSPJ000001", main["HBillNo"]);
-                Assert.Equal(1000.5m, main["HBillMoney"]);
+                Assert.Equal(1234567.89m, main["HBillMoney"]);
                 Assert.Equal(90, Convert.ToInt32(main["HPayDays"]));
                 Assert.Equal("HT-01", main["HContractNo"]);
                 Assert.Equal(7.1m, main["HExRate"]);
