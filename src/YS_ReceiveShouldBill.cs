@@ -717,8 +717,7 @@ namespace AccRecM
             dtpHSignDate.Value = oMain.HSignDate;
             dtpHAccDate.Value = oMain.HAccDate;
             dtpHMatureDate.Value = oMain.HMatureDate;
-            ClsGy_Currency_View oCurrency = new ClsGy_Currency_View();
-            Sub_ShowLookup(txtHCurID, oMain.HCurID, oCurrency.GetInfoByID(oMain.HCurID) ? oCurrency.omodel.HName : "");
+            Sub_ShowLookup(txtHCurID, oMain.HCurID, new ClsGy_Currency_View());
             txtHExRate.Text = oMain.HExRate.ToString();
             txtHExType.Text = oMain.HExType.ToString();
             txtHPayDays.Text = oMain.HPayDays.ToString();
@@ -729,17 +728,13 @@ namespace AccRecM
             txtHFinishMoneyStd.Text = oMain.HFinishMoneyStd.ToString();
             txtHFinishRate.Text = oMain.HFinishRate.ToString();
             txtHAcceptor.Text = oMain.HAcceptor;
-            ClsGy_Customer_View oCustomer = new ClsGy_Customer_View();
-            Sub_ShowLookup(txtHCusID, oMain.HCusID, oCustomer.GetInfoByID(oMain.HCusID) ? oCustomer.omodel.HName : "");
+            Sub_ShowLookup(txtHCusID, oMain.HCusID, new ClsGy_Customer_View());
             txtHPayer.Text = oMain.HPayer;
             txtHPayAddr.Text = oMain.HPayAddr;
             txtHContractNo.Text = oMain.HContractNo;
-            ClsGy_Department_View oDept = new ClsGy_Department_View();
-            Sub_ShowLookup(txtHDeptID, oMain.HDeptID, oDept.GetInfoByID(oMain.HDeptID) ? oDept.omodel.HName : "");
-            ClsGy_Employee_View oEmp = new ClsGy_Employee_View();
-            Sub_ShowLookup(txtHEmpID, oMain.HEmpID, oEmp.GetInfoByID(oMain.HEmpID) ? oEmp.omodel.HName : "");
-            ClsGy_Bank_View oBank = new ClsGy_Bank_View();
-            Sub_ShowLookup(txtHBankID, oMain.HBankID, oBank.GetInfoByID(oMain.HBankID) ? oBank.omodel.HName : "");
+            Sub_ShowLookup(txtHDeptID, oMain.HDeptID, new ClsGy_Department_View());
+            Sub_ShowLookup(txtHEmpID, oMain.HEmpID, new ClsGy_Employee_View());
+            Sub_ShowLookup(txtHBankID, oMain.HBankID, new ClsGy_Bank_View());
             txtHBankNo.Text = oMain.HBankNo;
             chkHQuashFlag.Checked = oMain.HQuashFlag;
             chkHRecourseFlag.Checked = oMain.HRecourseFlag;
@@ -781,11 +776,12 @@ namespace AccRecM
             this.Sub_OperStatus();
         }
         /// <summary>
-        /// A lookup box shows the name, and keeps the id in Tag.
+        /// A lookup box shows the name of the view's row with that id ("" when there is none), and
+        /// keeps the id in Tag.
         /// </summary>
-        private void Sub_ShowLookup(TextBox oBox, long id, string name)
+        private void Sub_ShowLookup<T>(TextBox oBox, long id, ClsGy_BaseView<T> oView) where T : ClsGy_BaseData_Model, new()
         {
-            oBox.Text = name;
+            oBox.Text = oView.GetInfoByID(id) ? oView.omodel.HName : "";
             oBox.Tag = id.ToString();
         }
         private void Sub_SetReport(string sTemplate)
