@@ -14,7 +14,6 @@ namespace AccRecM
     {
         /// <summary>
         /// Column indexes into grdMain. initGrid sets 15 columns, so the valid range is 0 to 14.
-        /// The save loop and Sub_WriteInForm use the same positions as literal numbers.
         /// </summary>
         public const Int16 HTagCol = 0;
         public const Int16 HSnoCol = 1;
@@ -227,8 +226,7 @@ namespace AccRecM
 
         private void YS_ReceiveShouldBill_Load(object sender, EventArgs e)
         {
-            // NoCol 1 matches HSnoCol, the sequence-number column.
-            oSumGrid.NoCol = 1;
+            oSumGrid.NoCol = HSnoCol;
             oSumGrid.ogrdMain = grdMain;
             oSumGrid.oGridsum = grdSum;
             this.Text = ModCaption ;
@@ -913,9 +911,9 @@ namespace AccRecM
             for (i = 0; i <= grdMain.RowCount - 1; i++)
             {
 
-                // A grid row is saved only when its endorser cell (column 2, HEndorserCol) is not
-                // blank. Other cells in a row with no endorser are dropped without any message.
-                if (ClsPub.isStrNull(grdMain.Rows[i].Cells[2].Value) != "")
+                // A grid row is saved only when its endorser cell is not blank. Other cells in a row
+                // with no endorser are dropped without any message.
+                if (ClsPub.isStrNull(grdMain.Rows[i].Cells[HEndorserCol].Value) != "")
                 {
                     ClsYS_ReceiveShouldBillSub oDetail = new ClsYS_ReceiveShouldBillSub();
 
@@ -925,21 +923,18 @@ namespace AccRecM
                     // get IDs 1 and 3.
                     oDetail.HEntryID = i + 1;
 
-                    // These literal cell indexes must stay in step with the H...Col constants and
-                    // with initGrid. Column 2 is the endorser, 3 the endorse date, and 4 to 13 the
-                    // remark through close type.
-                    oDetail.HRemark = ClsPub.isStrNull(grdMain.Rows[i].Cells[4].Value);
-                    oDetail.HSourceInterID = ClsPub.isLong(grdMain.Rows[i].Cells[5].Value);
-                    oDetail.HSourceEntryID = ClsPub.isLong(grdMain.Rows[i].Cells[6].Value);
-                    oDetail.HSourceBillType = ClsPub.isStrNull(grdMain.Rows[i].Cells[8].Value);
-                    oDetail.HSourceBillNo = ClsPub.isStrNull(grdMain.Rows[i].Cells[7].Value);
-                    oDetail.HRelationQty = ClsPub.isDoule(grdMain.Rows[i].Cells[9].Value);
-                    oDetail.HRelationMoney = ClsPub.isDoule(grdMain.Rows[i].Cells[10].Value);
-                    oDetail.HCloseMan = ClsPub.isStrNull(grdMain.Rows[i].Cells[11].Value);
-                    oDetail.HEntryCloseDate = ClsPub.isDate(grdMain.Rows[i].Cells[12].Value);
-                    oDetail.HCloseType = ClsPub.isBool(grdMain.Rows[i].Cells[13].Value);
-                    oDetail.HEndorseDate = ClsPub.isDate(grdMain.Rows[i].Cells[3].Value);
-                    oDetail.HEndorser = ClsPub.isStrNull(grdMain.Rows[i].Cells[2].Value);
+                    oDetail.HRemark = ClsPub.isStrNull(grdMain.Rows[i].Cells[HRemarkCol].Value);
+                    oDetail.HSourceInterID = ClsPub.isLong(grdMain.Rows[i].Cells[HSourceInterIDCol].Value);
+                    oDetail.HSourceEntryID = ClsPub.isLong(grdMain.Rows[i].Cells[HSourceEntryIDCol].Value);
+                    oDetail.HSourceBillType = ClsPub.isStrNull(grdMain.Rows[i].Cells[HSourceBillTypeCol].Value);
+                    oDetail.HSourceBillNo = ClsPub.isStrNull(grdMain.Rows[i].Cells[HSourceBillNoCol].Value);
+                    oDetail.HRelationQty = ClsPub.isDoule(grdMain.Rows[i].Cells[HRelationQtyCol].Value);
+                    oDetail.HRelationMoney = ClsPub.isDoule(grdMain.Rows[i].Cells[HRelationMoneyCol].Value);
+                    oDetail.HCloseMan = ClsPub.isStrNull(grdMain.Rows[i].Cells[HCloseManCol].Value);
+                    oDetail.HEntryCloseDate = ClsPub.isDate(grdMain.Rows[i].Cells[HEntryCloseDateCol].Value);
+                    oDetail.HCloseType = ClsPub.isBool(grdMain.Rows[i].Cells[HCloseTypeCol].Value);
+                    oDetail.HEndorseDate = ClsPub.isDate(grdMain.Rows[i].Cells[HEndorseDateCol].Value);
+                    oDetail.HEndorser = ClsPub.isStrNull(grdMain.Rows[i].Cells[HEndorserCol].Value);
                     BillNew.DetailColl.Add(oDetail);
 
 
@@ -1050,11 +1045,11 @@ namespace AccRecM
 
         }
         /// <summary>
-        /// A row's emptiness is judged by column 2, the same endorser column the save loop uses.
+        /// A row's emptiness is judged by the endorser column, as in the save loop.
         /// </summary>
         private bool IsNullRow(int Row)
         {
-            return Xt_BaseBillFun.IsNullRow(Row, 2, grdMain);
+            return Xt_BaseBillFun.IsNullRow(Row, HEndorserCol, grdMain);
         }
         private void grdMain_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
@@ -1152,7 +1147,7 @@ namespace AccRecM
         private void ReportFetchRecordByDataTable()
         {
             // Detail rows for the report are taken from grdMain, with grdPrint passed alongside.
-            BLL.Utility.FillRecordToReport(Report, grdMain, grdPrint, 2);
+            BLL.Utility.FillRecordToReport(Report, grdMain, grdPrint, HEndorserCol);
         }
 
         private void set_Click(object sender, EventArgs e)
@@ -1213,9 +1208,8 @@ namespace AccRecM
             txtHDeptID.Tag = oTable.Rows[0]["HDeptID"].ToString();
             txtHDeptID.Text = oTable.Rows[0]["部门名称"].ToString();
             grdMain.Rows[i].Cells[HTagCol].Value = "*";
-            // Cells 3 and 2 are HEndorseDateCol and HEndorserCol.
-            grdMain.Rows[i].Cells[3].Value = ClsPub.isDate(oTable.Rows[0]["备输日期"]);
-            grdMain.Rows[i].Cells[2].Value = ClsPub.isStrNull(oTable.Rows[0]["备输人"]);
+            grdMain.Rows[i].Cells[HEndorseDateCol].Value = ClsPub.isDate(oTable.Rows[0]["备输日期"]);
+            grdMain.Rows[i].Cells[HEndorserCol].Value = ClsPub.isStrNull(oTable.Rows[0]["备输人"]);
         }
 
         private void cmdHCusID_Click(object sender, EventArgs e)
