@@ -48,7 +48,7 @@ namespace AccRecM
         public ClsYS_ReceiveShouldBill BillNew=new ClsYS_ReceiveShouldBill  ();
         public ClsYS_ReceiveShouldBill BillOld = new ClsYS_ReceiveShouldBill  ();
         public bool BillChange = false;                 //单据修改标志
-        public Pub_Class.ClsPub.Enum_BillStatus BillStatus = new Pub_Class.ClsPub.Enum_BillStatus();
+        public Pub_Class.ClsPub.Enum_BillStatus BillStatus = Pub_Class.ClsPub.Enum_BillStatus.bsAdd;
         public long KeyID = 0;            //关键值保存变量
         public bool grdStatus = false ;                   //记录表体网格是否可编辑
         private Pub_Class.ClsGridViewSum oSumGrid = new Pub_Class.ClsGridViewSum();
@@ -834,7 +834,6 @@ namespace AccRecM
         }
         private bool Sub_SaveBill()
         {
-            Model.ClsYS_ReceiveShouldBillSub oModel = new ClsYS_ReceiveShouldBillSub();
             BillNew = new ClsYS_ReceiveShouldBill();
             // Moving focus off the current control ends any pending DataGridView cell edit, so the
             // typed value is committed before the grid is read below.
@@ -1010,20 +1009,15 @@ namespace AccRecM
        
         public bool CheckGridCell(Cell oCell)
         {
-            int i = oCell.Row;
-            int j = oCell.Col;
             this.oSumGrid.EditStatus = false;
             return true;
         }
         private bool CheckGridRow(int Row)
         {
-            Pub_Class.Cell oCell = new Pub_Class.Cell();
             return true;
         }
         private void Sub_GridKey(int sKeyCode, int sRow, int sCol, DataGridViewTextBoxEditingControl oEdit)
         {
-            DAL.ClsGy_Material_View oMaterialView = new DAL.ClsGy_Material_View();
-            DAL.ClsGy_Unit_View ounitView = new DAL.ClsGy_Unit_View();
             // Keys are ignored unless the grid is editable, which happens only in add and edit
             // modes.
             if (this.grdStatus == false)
@@ -1032,11 +1026,11 @@ namespace AccRecM
             }
             this.oSumGrid.EditStatus = true;
 
-            switch (Convert.ToInt32(sKeyCode))
+            switch (sKeyCode)
             {
-                case 117:
+                case (int)Keys.F6:
                     break;
-                case 118:
+                case (int)Keys.F7:
                     break;
                 default:
                     break;
@@ -1216,7 +1210,7 @@ namespace AccRecM
         {
             DAL.ClsGy_Customer_View oView = new ClsGy_Customer_View();
 
-            if ((oView.RefreshView() == true))
+            if (oView.RefreshView() == true)
             {
                 txtHCusID.Text = oView.oModel.HName;
                 txtHCusID.Tag = oView.oModel.HItemID.ToString();
@@ -1240,11 +1234,11 @@ namespace AccRecM
         {
             DAL.ClsGy_Currency_View oView = new ClsGy_Currency_View();
 
-            if ((oView.RefreshView() == true))
+            if (oView.RefreshView() == true)
             {
                 // The full currency record is fetched so the exchange rate can be filled in. If
                 // that fetch fails, the fields stay unchanged.
-                if ((oView.GetInfoByID(oView.oModel.HItemID) == true))
+                if (oView.GetInfoByID(oView.oModel.HItemID) == true)
                 {
                     txtHCurID.Text = oView.omodel.HName;
                     txtHCurID.Tag = oView.omodel.HItemID.ToString();
@@ -1274,7 +1268,7 @@ namespace AccRecM
         {
             DAL.ClsGy_Department_View oView = new ClsGy_Department_View();
 
-            if ((oView.RefreshView() == true))
+            if (oView.RefreshView() == true)
             {
                 txtHDeptID.Text = oView.oModel.HName;
                 txtHDeptID.Tag = oView.oModel.HItemID.ToString();
@@ -1296,7 +1290,7 @@ namespace AccRecM
         private void cmdHEmpID_Click(object sender, EventArgs e)
         {
             DAL.ClsGy_Employee_View oView = new ClsGy_Employee_View();
-            if ((oView.RefreshView() == true))
+            if (oView.RefreshView() == true)
             {
                 txtHEmpID.Text = oView.oModel.HName;
                 txtHEmpID.Tag = oView.oModel.HItemID.ToString();
@@ -1318,10 +1312,10 @@ namespace AccRecM
         private void cmdHBankID_Click(object sender, EventArgs e)
         {
             DAL.ClsGy_Bank_View oView = new ClsGy_Bank_View();
-            if ((oView.RefreshView() == true))
+            if (oView.RefreshView() == true)
             {
                 // The bank account number is copied from the bank record together with the name.
-                if ((oView.GetInfoByID(oView.oModel.HItemID) == true))
+                if (oView.GetInfoByID(oView.oModel.HItemID) == true)
                 {
                     txtHBankID.Text = oView.omodel.HName;
                     txtHBankID.Tag = oView.omodel.HItemID.ToString();

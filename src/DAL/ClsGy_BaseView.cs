@@ -108,10 +108,4 @@ namespace DAL
     {
         public ClsGy_Bank_View() : base("Gy_Bank", "银行") { }
     }
-
-    /// <summary>Only constructed by the bill's grid keys so far.</summary>
-    public class ClsGy_Material_View { }
-
-    /// <summary>Only constructed by the bill's grid keys so far.</summary>
-    public class ClsGy_Unit_View { }
 }
