@@ -19,7 +19,7 @@ namespace AccRecM
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Sc_ShouldIncomeOverDateReport));
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.Tool = new System.Windows.Forms.ToolStrip();
-            this.yl = new System.Windows.Forms.ToolStripButton();
+            this.yc = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.dy = new System.Windows.Forms.ToolStripButton();
             this.view = new System.Windows.Forms.ToolStripButton();
@@ -54,7 +54,7 @@ namespace AccRecM
             this.Tool.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.Tool.ImageScalingSize = new System.Drawing.Size(22, 22);
             this.Tool.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.yl,
+            this.yc,
             this.toolStripSeparator4,
             this.dy,
             this.view,
@@ -76,19 +76,19 @@ namespace AccRecM
             this.Tool.TabIndex = 16;
             this.Tool.Text = "toolStrip1";
             // 
-            // yl
+            // yc
             // 
-            this.yl.AutoSize = false;
-            this.yl.Image = ((System.Drawing.Image)(resources.GetObject("yl.Image")));
-            this.yl.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
-            this.yl.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.yl.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.yl.Name = "yl";
-            this.yl.Size = new System.Drawing.Size(35, 42);
-            this.yl.Text = "引出";
-            this.yl.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
-            this.yl.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.yl.Click += new System.EventHandler(this.yc_Click);
+            this.yc.AutoSize = false;
+            this.yc.Image = ((System.Drawing.Image)(resources.GetObject("yc.Image")));
+            this.yc.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.yc.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.yc.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.yc.Name = "yc";
+            this.yc.Size = new System.Drawing.Size(35, 42);
+            this.yc.Text = "引出";
+            this.yc.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.yc.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.yc.Click += new System.EventHandler(this.yc_Click);
             // 
             // toolStripSeparator4
             // 
@@ -270,8 +270,8 @@ namespace AccRecM
             this.Name = "Sc_ShouldIncomeOverDateReport";
             this.Text = "ReportTemplet";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.Frm_EasyReport_Load);
-            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Xs_SellOutDayReport_KeyUp);
+            this.Load += new System.EventHandler(this.Sc_ShouldIncomeOverDateReport_Load);
+            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Sc_ShouldIncomeOverDateReport_KeyUp);
             this.Tool.ResumeLayout(false);
             this.Tool.PerformLayout();
             this.pPic.ResumeLayout(false);
@@ -283,7 +283,7 @@ namespace AccRecM
 
         public System.Windows.Forms.Timer timer1;
         private System.Windows.Forms.ToolStrip Tool;
-        private System.Windows.Forms.ToolStripButton yl;
+        private System.Windows.Forms.ToolStripButton yc;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
         private System.Windows.Forms.ToolStripButton dy;
         private System.Windows.Forms.ToolStripButton view;

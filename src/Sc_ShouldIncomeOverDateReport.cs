@@ -24,7 +24,7 @@ namespace AccRecM
 
         private void cmdOK_Click(object sender, EventArgs e)
         {
-            // Saves the filter values before hiding, so the dialog's timer can restore them the
+            // Saves the filter values before closing, so the dialog's timer can restore them the
             // next time it is opened.
             Gy_BaseFun.SaveControlInfo(groupBox2, this.Name);
 
@@ -32,7 +32,7 @@ namespace AccRecM
             this.DialogResult = DialogResult.OK;
         }
 
-        private void Xs_SellOutDayReportDlg_Activated(object sender, EventArgs e)
+        private void Sc_ShouldIncomeOverDateReportDlg_Activated(object sender, EventArgs e)
         {
             // IsOk is reset each time the dialog is shown. Closing it any other way than OK then
             // leaves it not equal to 1, and no query runs.
@@ -46,7 +46,7 @@ namespace AccRecM
             Gy_BaseFun.GetControlInfo(groupBox2, this.Name);
         }
 
-        private void cmdHBMaterID_Click(object sender, EventArgs e)
+        private void cmdHBCusID_Click(object sender, EventArgs e)
         {
             ClsBaseSelect_K3.SetTextByCus_K3(txtHBCusID);
             if (txtHBCusID.Text.Trim() != "")
@@ -58,7 +58,7 @@ namespace AccRecM
 
         }
 
-        private void cmdHEMaterID_Click(object sender, EventArgs e)
+        private void cmdHECusID_Click(object sender, EventArgs e)
         {
             ClsBaseSelect_K3.SetTextByCus_K3(txtHECusID);
         }
@@ -120,8 +120,8 @@ namespace AccRecM
 
         private void cx_Click(object sender, EventArgs e)
         {
-            // The OK and Cancel buttons only hide the dialog. That ends ShowDialog without
-            // disposing the form, so this single instance keeps its filter values between queries.
+            // OK and Cancel end ShowDialog without disposing the form, so this single instance
+            // keeps its filter values between queries.
             oDlg.ShowDialog();
             if (oDlg.IsOk == 1)
             {
@@ -140,7 +140,7 @@ namespace AccRecM
 
         }
 
-        private void Frm_EasyReport_Load(object sender, EventArgs e)
+        private void Sc_ShouldIncomeOverDateReport_Load(object sender, EventArgs e)
         {
 
             SetFormCaption();
@@ -170,11 +170,11 @@ namespace AccRecM
             }
         }
 
-        private void Xs_SellOutDayReport_KeyUp(object sender, KeyEventArgs e)
+        private void Sc_ShouldIncomeOverDateReport_KeyUp(object sender, KeyEventArgs e)
         {
-            // Enter (13) re-runs the query with the current filter. KeyPreview lets the form see
-            // keys pressed in the grid.
-            if (e.KeyValue == 13)
+            // Enter re-runs the query with the current filter. KeyPreview lets the form see keys
+            // pressed in the grid.
+            if (e.KeyCode == Keys.Enter)
             {
                 this.timer1.Enabled = true;
             }
@@ -212,7 +212,7 @@ namespace AccRecM
         private void Display()
         {
             ClsCN oClsCN = new ClsCN();
-            DataSet oDataSet = new DataSet();
+            DataSet oDataSet;
             string sCondition = "";
             sCondition = sCondition + "," + ClsPub.isLong(oDlg.cmbYear.Text);
             sCondition = sCondition + "," + ClsPub.isLong(oDlg.cmbPeriod.Text);
@@ -242,16 +242,15 @@ namespace AccRecM
             }
             grdMain.DataSource = oDataSet.Tables[0].DefaultView;
 
-            string sTotalCols = "";
-            sTotalCols = Gy_BaseFun.GetTotalCols(oDataSet);
+            string sTotalCols = Gy_BaseFun.GetTotalCols(oDataSet);
 
-            string[] sTotalColsArray = sTotalCols.Split(Convert.ToChar(","));
+            string[] sTotalColsArray = sTotalCols.Split(',');
             this.oSumGrid.BuildTotalCols(sTotalColsArray);
 
 
             Xt_BaseBillFun.DisplayGrid(grdMain, this.Name, "是", 0);
 
-            Xt_BaseBillFun.GetGrid(grdMain, this.Name);//D入用Ｏ置，如表格l色，表格是否可以移度，自定义列名等
+            Xt_BaseBillFun.GetGrid(grdMain, this.Name);// applies the user's saved layout: widths, order, captions
 
 
             Total();

@@ -134,7 +134,7 @@ namespace AccRecM
             this.cmdHECusID.Size = new System.Drawing.Size(22, 22);
             this.cmdHECusID.TabIndex = 71;
             this.cmdHECusID.UseVisualStyleBackColor = true;
-            this.cmdHECusID.Click += new System.EventHandler(this.cmdHEMaterID_Click);
+            this.cmdHECusID.Click += new System.EventHandler(this.cmdHECusID_Click);
             // 
             // cmdHBCusID
             // 
@@ -145,7 +145,7 @@ namespace AccRecM
             this.cmdHBCusID.Size = new System.Drawing.Size(22, 22);
             this.cmdHBCusID.TabIndex = 70;
             this.cmdHBCusID.UseVisualStyleBackColor = true;
-            this.cmdHBCusID.Click += new System.EventHandler(this.cmdHBMaterID_Click);
+            this.cmdHBCusID.Click += new System.EventHandler(this.cmdHBCusID_Click);
             // 
             // label4
             // 
@@ -218,7 +218,7 @@ namespace AccRecM
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "过滤条件";
             this.Load += new System.EventHandler(this.Sc_ShouldIncomeOverDateReportDlg_Load);
-            this.Activated += new System.EventHandler(this.Xs_SellOutDayReportDlg_Activated);
+            this.Activated += new System.EventHandler(this.Sc_ShouldIncomeOverDateReportDlg_Activated);
             this.groupBox2.ResumeLayout(false);
             this.groupBox2.PerformLayout();
             this.ResumeLayout(false);

@@ -229,7 +229,7 @@ namespace AccRecM.Tests
                     All(d).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox)).Text = file;
                     All(d).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
                 };
-                C<ToolStripButton>(f, "yl").PerformClick();
+                C<ToolStripButton>(f, "yc").PerformClick();
                 using (FileStream stream = File.OpenRead(file))
                 {
                     ISheet sheet = WorkbookFactory.Create(stream).GetSheetAt(0);
