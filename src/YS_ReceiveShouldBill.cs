@@ -351,7 +351,7 @@ namespace AccRecM
                 MessageBox.Show("关闭失败!原因:" + ClsPub.sExeReturnInfo, "提示");
             }
         }
-        private void Sub_Cancel()
+        private void Sub_CancelClose()
         {
             if (ClsPub.Security_Log(ModRightNameClose, 1, true, ClsPub.CurUserName) == false)
             {
@@ -454,7 +454,7 @@ namespace AccRecM
         }
         private void hf_Click(object sender, EventArgs e)
         {
-            this.Sub_Cancel();
+            this.Sub_CancelClose();
         }
         private void zf_Click(object sender, EventArgs e)
         {
@@ -1346,7 +1346,7 @@ namespace AccRecM
 
         private void 反关闭ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Sub_Cancel();
+            Sub_CancelClose();
         }
 
         private void 审核ToolStripMenuItem_Click(object sender, EventArgs e)
